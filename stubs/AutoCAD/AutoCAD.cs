@@ -96,17 +96,18 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
                 }
             }
             Console.Write("Command: ");
-            string name;
-            while ((name = Console.ReadLine()) != null)
+            string line;
+            while ((line = Console.ReadLine()) != null)
             {
+                string name = line.Trim();
                 MethodInfo method;
-                if (commands.TryGetValue(name.Trim(), out method))
+                if (commands.TryGetValue(name, out method))
                 {
                     method.Invoke(method.IsStatic ? null : Activator.CreateInstance(method.DeclaringType), null);
                 }
                 else
                 {
-                    Console.WriteLine($"Unknown command \"{name.Trim()}\".");
+                    Console.WriteLine($"Unknown command \"{name}\".");
                 }
                 Console.Write("Command: ");
             }
