@@ -36,14 +36,13 @@ namespace UI_Functions
 
         public void Send_Email(string email_address, string subject)
         {
-            Process process1 = new Process();
+            Process process = new Process();
             // Relies on the .NET Framework default of shell execution, which hands the mailto URI
             // to the default mail app.
-            process1.StartInfo.FileName = $"mailto:{email_address}?subject={subject}&body=Enter your message : ";
+            process.StartInfo.FileName = $"mailto:{email_address}?subject={subject}&body=Enter your message : ";
             // Start returns false when no new process is started; the message then gives the
             // address so the user can write manually.
-            bool OK = process1.Start();
-            if (OK == false)
+            if (!process.Start())
             {
                 Message = $"Fail to open email app : send email to {email_address}";
             }
